@@ -1,0 +1,69 @@
+using System;
+using Android.App;
+using Android.Content;
+using Android.Net;
+using Android.OS;
+using Android.Support.V4.Content;
+using Android.Views;
+using Android.Webkit;
+using Android.Widget;
+using jalvaRio.Droid.Core.WebKit;
+
+namespace jalvaRio.Droid.Cdc
+{
+    [Activity(Label = "Check De Cuisine", MainLauncher = true, Icon = "@mipmap/ic_launcher")]
+    public class MainActivity : Activity
+    {
+        /// <summary>
+        /// Both the start page and the origin allowed to receive permission grants.
+        /// </summary>
+        public const string PortalUrl = "https://app.portal.example?IsMobile=true";
+
+        /// <summary>
+        /// Only one result callback is held; a second StartActivity before the first result
+        /// replaces it.
+        /// </summary>
+        private Action<int, Result, Intent> resultCallbackvalue;
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            // Remote debugging of the page is on for every build.
+            WebView.SetWebContentsDebuggingEnabled(true);
+            base.OnCreate(savedInstanceState);
+
+            // RequestFeature must come before SetContentView or Android throws.
+            Window.RequestFeature(WindowFeatures.NoTitle);
+            SetContentView(Resource.Layout.Main);
+
+            WebView webView = FindViewById<WebView>(Resource.Id.webView);
+            webView.Settings.JavaScriptEnabled = true;
+            webView.SetWebViewClient(new CdxWebViewClient());
+            webView.SetWebChromeClient(new CdxWebChromeClient(this));
+            webView.SetDownloadListener(new CdxDownloadListener(this));
+            webView.Settings.SetSupportMultipleWindows(true);
+
+            webView.LoadUrl(PortalUrl);
+        }
+        /// <summary>
+        /// Lets helpers receive an activity result through a callback instead of overriding
+        /// OnActivityResult themselves.
+        /// </summary>
+        public void StartActivity(Intent intent, int requestCode, Action<int, Result, Intent> resultCallback)
+        {
+            resultCallbackvalue = resultCallback;
+            StartActivityForResult(intent, requestCode);
+        }
+
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+            
+            if (resultCallbackvalue != null)
+            {
+                resultCallbackvalue(requestCode, resultCode, data);
+                // Cleared after one use so a later unrelated result is not sent to a stale
+                // callback.
+                resultCallbackvalue = null;
+            }
+        }
+    }
+}
