@@ -1,4 +1,7 @@
+using Android.App;
+using Android.Content;
 using Android.Webkit;
+using Android.Widget;
 using jalvaRio.Droid.Core.WebKit;
 using Xunit;
 
@@ -35,6 +38,23 @@ namespace jalvaRio.Droid.Cdc.Tests
             webView.FollowLink("https://app.portal.example/rezepte");
 
             Assert.Equal("https://app.portal.example/rezepte", webView.Url);
+        }
+
+        [Fact]
+        public void DownloadIsEnqueuedUnderItsOwnNameWithTheSessionCookie()
+        {
+            CookieManager.Instance.SetCookie(MainActivity.PortalUrl, "session=42");
+
+            webView.DownloadListener.OnDownloadStart("https://app.portal.example/files/plan.pdf", "Mozilla/5.0",
+                "attachment; filename=\"Wochenplan.pdf\"", "application/pdf", 1024);
+
+            var manager = (DownloadManager)activity.GetSystemService(Context.DownloadService);
+            DownloadManager.Request request = Assert.Single(manager.Enqueued);
+            Assert.Equal("session=42", request.Headers["cookie"]);
+            Assert.Equal("Wochenplan.pdf", request.Title);
+            Assert.Equal("application/pdf", request.MimeType);
+            Assert.EndsWith("/files/Download/Wochenplan.pdf", request.Destination.AbsolutePath);
+            Assert.Contains("Datei wird heruntergeladen...", Toast.Shown);
         }
     }
 }

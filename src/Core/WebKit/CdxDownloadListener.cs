@@ -36,12 +36,13 @@ namespace jalvaRio.Droid.Core.WebKit
             request.SetMimeType(mimetype);
             request.AddRequestHeader("cookie", cookie);
             request.SetDescription("Datei wird heruntergeladen...");
-            request.SetTitle(URLUtil.GuessFileName(url, contentDisposition, mimetype));
+            string fileName = URLUtil.GuessFileName(url, contentDisposition, mimetype);
+            request.SetTitle(fileName);
             request.AllowScanningByMediaScanner();
             request.SetNotificationVisibility(DownloadVisibility.VisibleNotifyCompleted);
-            // Files land in the app's own external files directory under Downloads, named by the
-            // last argument rather than the guessed title.
-            request.SetDestinationInExternalFilesDir(_activity, Environment.DirectoryDownloads, "cdc");
+            // Files land in the app's own external files directory under Downloads, under the
+            // guessed name that the title shows.
+            request.SetDestinationInExternalFilesDir(_activity, Environment.DirectoryDownloads, fileName);
         
             // Requires the activity constructor; with the parameterless one this line throws on a
             // null activity.
