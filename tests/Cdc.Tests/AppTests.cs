@@ -1,9 +1,12 @@
+using System.IO;
 using Android.App;
 using Android.Content;
+using Android.Provider;
 using Android.Webkit;
 using Android.Widget;
 using jalvaRio.Droid.Core.WebKit;
 using Xunit;
+using Uri = Android.Net.Uri;
 
 namespace jalvaRio.Droid.Cdc.Tests
 {
@@ -41,6 +44,41 @@ namespace jalvaRio.Droid.Cdc.Tests
         }
 
         [Fact]
+        public void CameraPhotoReachesThePageAsMediaUri()
+        {
+            var page = new Page();
+            Assert.True(webView.WebChromeClient.OnShowFileChooser(webView, page, null));
+            Assert.Equal(MediaStore.ActionImageCapture, activity.StartedIntent.Action);
+            var output = (Uri)activity.StartedIntent.GetParcelableExtra(MediaStore.ExtraOutput);
+            Assert.StartsWith("content://jalvario.droid.cdc/", output.ToString());
+
+            byte[] photo = { 0xFF, 0xD8, 0xFF, 0xD9 };
+            using (Stream camera = activity.ContentResolver.OpenOutputStream(output))
+                camera.Write(photo);
+            activity.SendResult(Result.Ok, null);
+
+            var media = Assert.IsType<Uri>(Assert.Single((Java.Lang.Object[])page.Value));
+            Assert.StartsWith("content://media/external/images/media/", media.ToString());
+            var stored = new MemoryStream();
+            using (Stream file = activity.ContentResolver.OpenInputStream(media))
+                file.CopyTo(stored);
+            Assert.Equal(photo, stored.ToArray());
+        }
+
+        [Fact]
+        public void CancelledCameraAnswersThePageOnceWithNull()
+        {
+            var page = new Page();
+            webView.WebChromeClient.OnShowFileChooser(webView, page, null);
+
+            activity.SendResult(Result.Canceled, null);
+            activity.SendResult(Result.Canceled, null);
+
+            Assert.Equal(1, page.Answers);
+            Assert.Null(page.Value);
+        }
+
+        [Fact]
         public void DownloadIsEnqueuedUnderItsOwnNameWithTheSessionCookie()
         {
             CookieManager.Instance.SetCookie(MainActivity.PortalUrl, "session=42");
@@ -55,6 +93,18 @@ namespace jalvaRio.Droid.Cdc.Tests
             Assert.Equal("application/pdf", request.MimeType);
             Assert.EndsWith("/files/Download/Wochenplan.pdf", request.Destination.AbsolutePath);
             Assert.Contains("Datei wird heruntergeladen...", Toast.Shown);
+        }
+
+        private class Page : IValueCallback
+        {
+            public int Answers;
+            public Java.Lang.Object Value;
+
+            public void OnReceiveValue(Java.Lang.Object value)
+            {
+                Answers++;
+                Value = value;
+            }
         }
     }
 }
