@@ -79,6 +79,41 @@ namespace jalvaRio.Droid.Cdc.Tests
         }
 
         [Fact]
+        public void PortalOriginIsGrantedWhatItAsked()
+        {
+            string[] resources = { "android.webkit.resource.VIDEO_CAPTURE" };
+            var request = new PermissionRequest(Uri.Parse("https://app.portal.example/"), resources);
+
+            webView.WebChromeClient.OnPermissionRequest(request);
+
+            Assert.Equal(resources, request.Granted);
+            Assert.False(request.Denied);
+        }
+
+        [Fact]
+        public void OtherOriginsAreDenied()
+        {
+            foreach (string origin in new[] { "https://other.example/", "http://app.portal.example/", "https://app.portal.example:8443/" })
+            {
+                var request = new PermissionRequest(Uri.Parse(origin), new[] { "android.webkit.resource.VIDEO_CAPTURE" });
+
+                webView.WebChromeClient.OnPermissionRequest(request);
+
+                Assert.True(request.Denied, origin);
+                Assert.Null(request.Granted);
+            }
+        }
+
+        [Fact]
+        public void PhotoProviderGivesTheFileUri()
+        {
+            Uri uri = PhotoProvider.FromFile(new Java.IO.File("/tmp/photo.jpg"));
+
+            Assert.Equal("file:///tmp/photo.jpg", uri.ToString());
+            Assert.Equal("/tmp/photo.jpg", uri.Path);
+        }
+
+        [Fact]
         public void DownloadIsEnqueuedUnderItsOwnNameWithTheSessionCookie()
         {
             CookieManager.Instance.SetCookie(MainActivity.PortalUrl, "session=42");
