@@ -26,8 +26,10 @@ namespace jalvaRio.Droid.Cdc
         private Action<int, Result, Intent> resultCallbackvalue;
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            // Remote debugging of the page is on for every build.
+            // Remote debugging of the page is on for debug builds only.
+#if DEBUG
             WebView.SetWebContentsDebuggingEnabled(true);
+#endif
             base.OnCreate(savedInstanceState);
 
             // RequestFeature must come before SetContentView or Android throws.

@@ -17,10 +17,13 @@ namespace Android.Provider
                 private static int count;
 
                 /// <summary>
-                /// Copies the image into the media folder and gives its content URI.
+                /// Copies the image into the media folder and gives its content URI, or null where
+                /// the file holds no image (an empty file here) and the insert fails.
                 /// </summary>
                 public static string InsertImage(ContentResolver cr, string imagePath, string title, string description)
                 {
+                    if (new FileInfo(imagePath).Length == 0)
+                        return null;
                     int id = Interlocked.Increment(ref count);
                     string folder = Path.Combine(Path.GetTempPath(), "Android", "media");
                     Directory.CreateDirectory(folder);

@@ -66,6 +66,18 @@ namespace jalvaRio.Droid.Cdc.Tests
         }
 
         [Fact]
+        public void FailedGalleryInsertStillAnswersThePageWithThePhoto()
+        {
+            var page = new Page();
+            webView.WebChromeClient.OnShowFileChooser(webView, page, null);
+            var output = (Uri)activity.StartedIntent.GetParcelableExtra(MediaStore.ExtraOutput);
+
+            activity.SendResult(Result.Ok, null);
+
+            Assert.Equal(output, Assert.Single((Java.Lang.Object[])page.Value));
+        }
+
+        [Fact]
         public void CancelledCameraAnswersThePageOnceWithNull()
         {
             var page = new Page();

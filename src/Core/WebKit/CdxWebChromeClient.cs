@@ -104,9 +104,9 @@ namespace jalvaRio.Droid.Core.WebKit
             {
                 _activity.ContentResolver.NotifyChange(FileUploadHelper.FileUri, null);
                 // Copies the photo into the media store and hands that URI to the page instead of
-                // the private file URI.
+                // the private file URI; where the insert fails, the page gets the FileProvider URI.
                 var url = MediaStore.Images.Media.InsertImage(_activity.ContentResolver, FileUploadHelper.File.AbsolutePath, null, null);
-                result = Android.Net.Uri.Parse(url);
+                result = url == null ? FileUploadHelper.FileUri : Android.Net.Uri.Parse(url);
                 FileUploadHelper.File = null;
             }
 
