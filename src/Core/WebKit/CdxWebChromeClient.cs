@@ -18,7 +18,7 @@ namespace jalvaRio.Droid.Core.WebKit
     public class CdxWebChromeClient : WebChromeClient
     {
         private readonly MainActivity _activity;
-        private IValueCallback message;
+        private IValueCallback _filePathCallback;
 
         public CdxWebChromeClient(MainActivity activity)
         {
@@ -31,7 +31,7 @@ namespace jalvaRio.Droid.Core.WebKit
         /// </summary>
         public override bool OnShowFileChooser(WebView webView, IValueCallback filePathCallback, FileChooserParams fileChooserParams)
         {
-            this.message = filePathCallback;
+            _filePathCallback = filePathCallback;
 
             StrictMode.VmPolicy.Builder builder = new StrictMode.VmPolicy.Builder();
             StrictMode.SetVmPolicy(builder.Build());
@@ -88,11 +88,11 @@ namespace jalvaRio.Droid.Core.WebKit
             // is released.
             if (resultCode != Result.Ok)
             {
-                message.OnReceiveValue(null);
+                _filePathCallback.OnReceiveValue(null);
                 return;
             }
 
-            if (message == null)
+            if (_filePathCallback == null)
             {
                 return;
             }
@@ -110,8 +110,8 @@ namespace jalvaRio.Droid.Core.WebKit
                 FileUploadHelper.File = null;
             }
 
-            message.OnReceiveValue(new Net.Uri[] { result });
-            message = null;
+            _filePathCallback.OnReceiveValue(new Net.Uri[] { result });
+            _filePathCallback = null;
         }
     }
 }
