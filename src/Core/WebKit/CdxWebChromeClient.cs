@@ -7,7 +7,6 @@ using Android.Webkit;
 using Android.Widget;
 using jalvaRio.Droid.Cdc;
 using System;
-using Net = Android.Net;
 using Uri = Android.Net.Uri;
 
 namespace jalvaRio.Droid.Core.WebKit
@@ -97,7 +96,7 @@ namespace jalvaRio.Droid.Core.WebKit
                 return;
             }
 
-            Net.Uri result = null;
+            Uri result = null;
             if (requestCode == FileUploadHelper.SELECT_FILE)
                 result = intent == null || resultCode != Result.Ok ? null : intent.Data;
             if (requestCode == FileUploadHelper.REQUEST_CAMERA)
@@ -106,11 +105,11 @@ namespace jalvaRio.Droid.Core.WebKit
                 // Copies the photo into the media store and hands that URI to the page instead of
                 // the private file URI; where the insert fails, the page gets the FileProvider URI.
                 var url = MediaStore.Images.Media.InsertImage(_activity.ContentResolver, FileUploadHelper.File.AbsolutePath, null, null);
-                result = url == null ? FileUploadHelper.FileUri : Android.Net.Uri.Parse(url);
+                result = url == null ? FileUploadHelper.FileUri : Uri.Parse(url);
                 FileUploadHelper.File = null;
             }
 
-            _filePathCallback.OnReceiveValue(new Net.Uri[] { result });
+            _filePathCallback.OnReceiveValue(new Uri[] { result });
             _filePathCallback = null;
         }
     }
