@@ -23,7 +23,7 @@ namespace jalvaRio.Droid.Cdc
         /// Only one result callback is held; a second StartActivity before the first result
         /// replaces it.
         /// </summary>
-        private Action<int, Result, Intent> resultCallbackvalue;
+        private Action<int, Result, Intent> _resultCallback;
         protected override void OnCreate(Bundle savedInstanceState)
         {
             // Remote debugging of the page is on for debug builds only.
@@ -51,7 +51,7 @@ namespace jalvaRio.Droid.Cdc
         /// </summary>
         public void StartActivity(Intent intent, int requestCode, Action<int, Result, Intent> resultCallback)
         {
-            resultCallbackvalue = resultCallback;
+            _resultCallback = resultCallback;
             StartActivityForResult(intent, requestCode);
         }
 
@@ -59,12 +59,12 @@ namespace jalvaRio.Droid.Cdc
         {
             base.OnActivityResult(requestCode, resultCode, data);
             
-            if (resultCallbackvalue != null)
+            if (_resultCallback != null)
             {
-                resultCallbackvalue(requestCode, resultCode, data);
+                _resultCallback(requestCode, resultCode, data);
                 // Cleared after one use so a later unrelated result is not sent to a stale
                 // callback.
-                resultCallbackvalue = null;
+                _resultCallback = null;
             }
         }
     }
