@@ -14,14 +14,14 @@ namespace jalvaRio.Droid.Cdc
     {
         public static Uri FromFile(File file)
         {
-            var pfUri = Uri.FromFile(file);
+            var fileUri = Uri.FromFile(file);
 
             var builder = new Uri.Builder();
             builder.Authority("");   // REMOVED AUTHORITY!
             builder.Scheme("file");
-            builder.Path(pfUri.Path);
-            builder.Query(pfUri.Query);
-            builder.Fragment(pfUri.Fragment);
+            builder.Path(fileUri.Path);
+            builder.Query(fileUri.Query);
+            builder.Fragment(fileUri.Fragment);
 
             return builder.Build();
         }
